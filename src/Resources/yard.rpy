@@ -1,0 +1,1 @@
+# Placeholder: stands for the translated script yard.rpy.
