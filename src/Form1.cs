@@ -77,7 +77,7 @@ namespace VA_11_KIDS_TranslationTool
                         {
                             string scriptName = getScriptName(script);
 
-                            // getScriptName returns the name with its leading backslash, so this
+                            // getScriptName returns the name with its leading separator, so this
                             // concatenation yields origLinesDir\name.txt without adding a
                             // separator.
                             File.WriteAllLines(origLinesDir + scriptName + ".txt", outList, Encoding.UTF8);
@@ -248,12 +248,12 @@ namespace VA_11_KIDS_TranslationTool
         }
 
         /// <summary>
-        /// Returns the text from the last backslash up to the last dot, keeping the backslash.
-        /// Example: C:\a\script.rpy gives \script.
+        /// Returns the text from the last path separator, \ or /, up to the last dot, keeping the
+        /// separator. Example: C:\a\script.rpy gives \script.
         /// </summary>
         private string getScriptName(string filename)
         {
-            int slash = filename.LastIndexOf('\\');
+            int slash = filename.LastIndexOfAny(new[] { '\\', '/' });
             int dot = filename.LastIndexOf('.');
             string scriptName = filename.Substring(slash, dot - slash);
             return scriptName;
