@@ -32,6 +32,11 @@ namespace VA_11_KIDS_TranslationTool
             this.logTextBox = new System.Windows.Forms.TextBox();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.button2 = new System.Windows.Forms.Button();
+            this.btnExtract = new System.Windows.Forms.Button();
+            this.btnImport = new System.Windows.Forms.Button();
+            this.btnCreateTranslatedLinesFioder = new System.Windows.Forms.Button();
+            this.btnOpenDir = new System.Windows.Forms.Button();
+            this.btnCopyLog = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // logTextBox
@@ -74,12 +79,67 @@ namespace VA_11_KIDS_TranslationTool
             this.button2.MouseEnter += new System.EventHandler(this.button2_MouseHover);
             this.button2.MouseLeave += new System.EventHandler(this.button2_MouseLeave);
             // 
+            // btnExtract
+            // 
+            this.btnExtract.Location = new System.Drawing.Point(32, 130);
+            this.btnExtract.Name = "btnExtract";
+            this.btnExtract.Size = new System.Drawing.Size(164, 23);
+            this.btnExtract.TabIndex = 2;
+            this.btnExtract.Text = "Извлечь строки";
+            this.btnExtract.UseVisualStyleBackColor = true;
+            this.btnExtract.Click += new System.EventHandler(this.btnExtract_Click);
+            // 
+            // btnImport
+            // 
+            this.btnImport.Location = new System.Drawing.Point(201, 130);
+            this.btnImport.Name = "btnImport";
+            this.btnImport.Size = new System.Drawing.Size(164, 23);
+            this.btnImport.TabIndex = 3;
+            this.btnImport.Text = "Применить строки";
+            this.btnImport.UseVisualStyleBackColor = true;
+            this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
+            // 
+            // btnCreateTranslatedLinesFioder
+            // 
+            this.btnCreateTranslatedLinesFioder.Location = new System.Drawing.Point(32, 159);
+            this.btnCreateTranslatedLinesFioder.Name = "btnCreateTranslatedLinesFioder";
+            this.btnCreateTranslatedLinesFioder.Size = new System.Drawing.Size(164, 23);
+            this.btnCreateTranslatedLinesFioder.TabIndex = 4;
+            this.btnCreateTranslatedLinesFioder.Text = "Папка translated_lines";
+            this.btnCreateTranslatedLinesFioder.UseVisualStyleBackColor = true;
+            this.btnCreateTranslatedLinesFioder.Click += new System.EventHandler(this.btnCreateTranslatedLinesFioder_Click);
+            // 
+            // btnOpenDir
+            // 
+            this.btnOpenDir.Location = new System.Drawing.Point(201, 159);
+            this.btnOpenDir.Name = "btnOpenDir";
+            this.btnOpenDir.Size = new System.Drawing.Size(164, 23);
+            this.btnOpenDir.TabIndex = 6;
+            this.btnOpenDir.Text = "Открыть папку программы";
+            this.btnOpenDir.UseVisualStyleBackColor = true;
+            this.btnOpenDir.Click += new System.EventHandler(this.btnOpenDir_Click);
+            // 
+            // btnCopyLog
+            // 
+            this.btnCopyLog.Location = new System.Drawing.Point(382, 211);
+            this.btnCopyLog.Name = "btnCopyLog";
+            this.btnCopyLog.Size = new System.Drawing.Size(102, 23);
+            this.btnCopyLog.TabIndex = 7;
+            this.btnCopyLog.Text = "Копировать лог";
+            this.btnCopyLog.UseVisualStyleBackColor = true;
+            this.btnCopyLog.Click += new System.EventHandler(this.btnCopyLog_Click);
+            // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackgroundImage = global::VA_11_KIDS_TranslationTool.Properties.Resources.bg;
             this.ClientSize = new System.Drawing.Size(496, 252);
+            this.Controls.Add(this.btnCopyLog);
+            this.Controls.Add(this.btnOpenDir);
+            this.Controls.Add(this.btnCreateTranslatedLinesFioder);
+            this.Controls.Add(this.btnImport);
+            this.Controls.Add(this.btnExtract);
             this.Controls.Add(this.button2);
             this.Controls.Add(this.logTextBox);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -96,5 +156,10 @@ namespace VA_11_KIDS_TranslationTool
         private System.Windows.Forms.TextBox logTextBox;
         private System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button btnExtract;
+        private System.Windows.Forms.Button btnImport;
+        private System.Windows.Forms.Button btnCreateTranslatedLinesFioder;
+        private System.Windows.Forms.Button btnOpenDir;
+        private System.Windows.Forms.Button btnCopyLog;
     }
 }
