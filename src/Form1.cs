@@ -231,11 +231,11 @@ namespace VA_11_KIDS_TranslationTool
                     }
                 }
 
-                logTextBox.Text += "\nSUCCESS! Переведённые скрипты успешно сохранены.";
-                DialogResult dr2 = MessageBox.Show("Извлечение прошло успешно!\r\nОткрыть папку с файлами с извлечёнными строками?", "Success!", MessageBoxButtons.YesNo, MessageBoxIcon.None);
+                logTextBox.Text += "\r\nSUCCESS! Переведённые скрипты успешно сохранены.";
+                DialogResult dr2 = MessageBox.Show("Применение прошло успешно!\r\nОткрыть папку с переведёнными скриптами?", "Success!", MessageBoxButtons.YesNo, MessageBoxIcon.None);
                 if (dr2 == DialogResult.Yes)
                 {
-                    Process.Start(origLinesDir);
+                    Process.Start(transDir);
                 }
 
             }
