@@ -34,7 +34,7 @@ namespace VA_11_KIDS_TranslationTool
             this.button2 = new System.Windows.Forms.Button();
             this.btnExtract = new System.Windows.Forms.Button();
             this.btnImport = new System.Windows.Forms.Button();
-            this.btnCreateTranslatedLinesFioder = new System.Windows.Forms.Button();
+            this.btnCreateTranslatedLinesFolder = new System.Windows.Forms.Button();
             this.btnOpenDir = new System.Windows.Forms.Button();
             this.btnCopyLog = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -99,15 +99,15 @@ namespace VA_11_KIDS_TranslationTool
             this.btnImport.UseVisualStyleBackColor = true;
             this.btnImport.Click += new System.EventHandler(this.btnImport_Click);
             // 
-            // btnCreateTranslatedLinesFioder
+            // btnCreateTranslatedLinesFolder
             // 
-            this.btnCreateTranslatedLinesFioder.Location = new System.Drawing.Point(32, 159);
-            this.btnCreateTranslatedLinesFioder.Name = "btnCreateTranslatedLinesFioder";
-            this.btnCreateTranslatedLinesFioder.Size = new System.Drawing.Size(164, 23);
-            this.btnCreateTranslatedLinesFioder.TabIndex = 4;
-            this.btnCreateTranslatedLinesFioder.Text = "Папка translated_lines";
-            this.btnCreateTranslatedLinesFioder.UseVisualStyleBackColor = true;
-            this.btnCreateTranslatedLinesFioder.Click += new System.EventHandler(this.btnCreateTranslatedLinesFioder_Click);
+            this.btnCreateTranslatedLinesFolder.Location = new System.Drawing.Point(32, 159);
+            this.btnCreateTranslatedLinesFolder.Name = "btnCreateTranslatedLinesFolder";
+            this.btnCreateTranslatedLinesFolder.Size = new System.Drawing.Size(164, 23);
+            this.btnCreateTranslatedLinesFolder.TabIndex = 4;
+            this.btnCreateTranslatedLinesFolder.Text = "Папка translated_lines";
+            this.btnCreateTranslatedLinesFolder.UseVisualStyleBackColor = true;
+            this.btnCreateTranslatedLinesFolder.Click += new System.EventHandler(this.btnCreateTranslatedLinesFolder_Click);
             // 
             // btnOpenDir
             // 
@@ -137,7 +137,7 @@ namespace VA_11_KIDS_TranslationTool
             this.ClientSize = new System.Drawing.Size(496, 252);
             this.Controls.Add(this.btnCopyLog);
             this.Controls.Add(this.btnOpenDir);
-            this.Controls.Add(this.btnCreateTranslatedLinesFioder);
+            this.Controls.Add(this.btnCreateTranslatedLinesFolder);
             this.Controls.Add(this.btnImport);
             this.Controls.Add(this.btnExtract);
             this.Controls.Add(this.button2);
@@ -158,7 +158,7 @@ namespace VA_11_KIDS_TranslationTool
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button btnExtract;
         private System.Windows.Forms.Button btnImport;
-        private System.Windows.Forms.Button btnCreateTranslatedLinesFioder;
+        private System.Windows.Forms.Button btnCreateTranslatedLinesFolder;
         private System.Windows.Forms.Button btnOpenDir;
         private System.Windows.Forms.Button btnCopyLog;
     }

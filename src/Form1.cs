@@ -273,7 +273,7 @@ namespace VA_11_KIDS_TranslationTool
             }
         }
 
-        private void btnCreateTranslatedLinesFioder_Click(object sender, EventArgs e)
+        private void btnCreateTranslatedLinesFolder_Click(object sender, EventArgs e)
         {
             try
             {

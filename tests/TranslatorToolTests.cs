@@ -64,7 +64,7 @@ namespace VA_11_KIDS_TranslationTool.Tests
         {
             using (var runner = new FormRunner())
             {
-                runner.Click("btnCreateTranslatedLinesFioder");
+                runner.Click("btnCreateTranslatedLinesFolder");
                 Assert.True(Directory.Exists(Dir("translated_lines")));
             }
         }
