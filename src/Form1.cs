@@ -255,8 +255,7 @@ namespace VA_11_KIDS_TranslationTool
         {
             int slash = filename.LastIndexOfAny(new[] { '\\', '/' });
             int dot = filename.LastIndexOf('.');
-            string scriptName = filename.Substring(slash, dot - slash);
-            return scriptName;
+            return filename.Substring(slash, dot - slash);
         }
 
         private void btnOpenDir_Click(object sender, EventArgs e)
