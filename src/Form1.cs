@@ -324,7 +324,6 @@ namespace VA_11_KIDS_TranslationTool
 
                 for (int i = 0; i < ScriptFiles.Count; i++)
                 {
-                    String errMsg;
                     string file = ScriptFileNames[i];
                     // A failure on one script is reported and the loop moves to the next, so the
                     // rest of the files are still written.
@@ -337,7 +336,7 @@ namespace VA_11_KIDS_TranslationTool
                     }
                     catch (Exception ex)
                     {
-                        errMsg = "Не удалось обработать файл " + file + ":\r\n\r\n" + ex.Message;
+                        string errMsg = "Не удалось обработать файл " + file + ":\r\n\r\n" + ex.Message;
                         logTextBox.Text += "\r\n" + errMsg;
                         MessageBox.Show(errMsg, "Не удалось обработать файл", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
